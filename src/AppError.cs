@@ -64,9 +64,9 @@ namespace DalbeVo
         // shows the error window with the neccessary information
         public void HandleError()
         {
+            GeneralMessage formError = null;
             try
             {
-                GeneralMessage formError ;
                 // Creating the form inside this scope gives its controls themed styles.
                 using (new EnableThemingInScope(true))
                 {
@@ -104,6 +104,12 @@ namespace DalbeVo
                 // Last resort: reports the failure to show the dialog, with its stack trace, in a
                 // plain message box.
                 System.Windows.Forms.MessageBox.Show("There was an error while showing the error message! " + ex.StackTrace + System.Environment.NewLine + ex.Message);
+            }
+            finally
+            {
+                // the dialog and its image list are released however it ended
+                if (formError != null)
+                    formError.Dispose();
             }
         }
         #endregion

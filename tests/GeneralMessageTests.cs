@@ -63,9 +63,11 @@ namespace DalbeVo.Tests
         {
             AppError error = new AppError("Save failed", "disk full");
             System.Windows.Forms.VisualStyles.VisualStyleState stateBefore = Application.VisualStyleState;
+            GeneralMessage shown = null;
 
             WhileOpen(error.HandleError, form =>
             {
+                shown = form;
                 Assert.Equal(AppDefs.CUSTOM_MESSAGE_DEFAULT_TITLE, form.Text);
                 Assert.Equal("Save failed", Find<Label>(form, "lblText").Text);
                 Assert.Equal("disk full", Find<TextBox>(form, "lblDetails").Text);
@@ -79,6 +81,7 @@ namespace DalbeVo.Tests
             Assert.Equal(string.Empty, error.ExtraDetails);
             Assert.Equal(0, error.ErrorNumber);
             Assert.Equal(stateBefore, Application.VisualStyleState);
+            Assert.True(shown.IsDisposed);
         }
 
         [Fact]
