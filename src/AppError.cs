@@ -32,7 +32,7 @@ namespace DalbeVo
         public AppError(string text, string details)
         {
             _sText = text;
-            _iErrorNumber = _sText.Length; ;
+            _iErrorNumber = _sText.Length;
             _sDetails = details;
         }
         public AppError(string text, System.Exception ex)
