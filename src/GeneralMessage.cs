@@ -8,16 +8,16 @@ namespace DalbeVo
     {
         #region PRIVATE MEMBERS
 
-        private AppError error;
         // Error written on GUI
-        private bool _bOkPressed;
+        private AppError error;
         // Ok or Yes button pressed
+        private bool _bOkPressed;
+        // Window closing members
         private System.Windows.Forms.Timer myTimer;
         // Window closing members
         private int noTicks;
-        // Window closing members
-        private bool bRestoreLoading;
         // temporarily close loading thread if opened 
+        private bool bRestoreLoading;
 
         #endregion
         // constructor
